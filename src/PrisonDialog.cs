@@ -1,0 +1,84 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class PrisonDialog : MonoBehaviour
+{
+	public GameObject parc;
+	public GameObject TreeObject;
+	[NonSerialized]
+    public static bool camtest = true;
+    [NonSerialized]
+    public static bool dialog;
+    [NonSerialized]
+	public static int cont;
+	public GUIStyle style;
+
+	public void Start()
+	{
+		// Statics persist across scene loads, so the dialog restarts at line 0 here.
+		cont = 0;
+        camtest = true;
+        parc = GameObject.Find("Main Camera");
+        dialog = true;
+	}
+
+	public void Update()
+	{
+        bool a = true;
+		// Space advances only while camtest is true.
+		if (camtest == a && Input.GetKeyDown("space"))
+		{
+			cont = cont + 1;
+		}
+	}
+
+	public void OnGUI()
+	{
+		bool u = true;
+		if (cont == 0 && dialog == u)
+		{
+			GUI.Box(new Rect(30, 500, 750, 50), "De novo. Preso. De novo.", style);
+		}
+		if (cont == 1 && dialog == u)
+		{
+			GUI.Box(new Rect(30, 500, 750, 50), "Liberdade... não! Cárcere! De novo e de novo", style);
+		}
+        // Step 2 closes the dialog and frees movement; movi4 later raises cont to 3 once barquinho
+        // is set.
+        if (cont == 2 && dialog == u)
+        {
+            camtest = false;
+            dialog = false;
+        }
+
+        // Lines 3 to 5 play after the boat trigger in final4 has fired.
+        if (cont == 3 && dialog == u)
+        {
+            GUI.Box(new Rect(30, 500, 750, 50), "E mais mil vezes tentaria se necessário fosse...", style);
+        }
+        if (cont == 4 && dialog == u)
+        {
+            GUI.Box(new Rect(30, 500, 750, 50), "Pois mais mil vezes teria ganho a oportunidade de tentar novamente...", style);
+        }
+        if (cont == 5 && dialog == u)
+        {
+            GUI.Box(new Rect(30, 500, 750, 50), "Liberdade. Fuga. Mais uma vez...", style);
+        }
+        // Step 6 ends the dialog and moves "asvuve2" to z -40.6.
+        if (cont == 6 && dialog == u)
+        {
+                camtest = false;
+                dialog = false;
+
+                // This throws if "asvuve2" is missing, for example after being destroyed.
+                TreeObject = GameObject.Find("asvuve2");
+                float a = -40.6f;
+                UnityEngine.Vector3 b = TreeObject.transform.position;
+                float g;
+                b.z = g = a;
+                UnityEngine.Vector3 o;
+                TreeObject.transform.position = (o = b);
+        }
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class finalfaseUm : MonoBehaviour
+{
+	public void OnTriggerEnter2D(Collider2D other)
+	{
+	    bool a = true;
+		// The exit needs both the boat and the sail flags.
+		if (other.gameObject.tag == "Player" && ShipMovement.barcoBoolean == a && ShipMovement.velaBoolean == a)
+		{
+			Application.LoadLevel("LoadPrimeira");
+		}
+	}
+}
