@@ -37,8 +37,8 @@ public class movi2 : MonoBehaviour
 			WakeUpDialog.dialog = true;
 			// cont moves from 2 to 3, which shows the next dialog line.
 			WakeUpDialog.cont = WakeUpDialog.cont + 1;
-			// This uses Movem.anim, which is only set by a Movem instance's Start.
-			Movem.anim.SetInteger("Direction", 0);
+			// This uses movem2.anim, which movem2's Start sets in this phase.
+			movem2.anim.SetInteger("Direction", 0);
 		}
 		if (!WakeUpDialog.dialog)
 		{

@@ -33,8 +33,8 @@ public class movi4 : MonoBehaviour
             PrisonDialog.camtest = true;
             PrisonDialog.dialog = true;
             PrisonDialog.cont = PrisonDialog.cont + 1;
-            // This depends on Movem.anim having been set by a Movem instance.
-            Movem.anim.SetInteger("Direction", 0);
+            // This uses movem4.anim, which movem4's Start sets in this phase.
+            movem4.anim.SetInteger("Direction", 0);
         }
 
 		if (!PrisonDialog.dialog)
