@@ -148,11 +148,11 @@ public static class Program
 			string line = gameObject.name + " " + Numbers(p.x, p.y, p.z);
 			if (gameObject.GetComponent<Camera>() is Camera camera)
 			{
-				line += " background " + Numbers(camera.backgroundColor.r, camera.backgroundColor.g, camera.backgroundColor.b, camera.backgroundColor.a);
+				line += " background " + Numbers(camera.backgroundColor);
 			}
 			if (gameObject.GetComponent<Renderer>() is Renderer renderer)
 			{
-				line += " color " + Numbers(renderer.material.color.r, renderer.material.color.g, renderer.material.color.b, renderer.material.color.a);
+				line += " color " + Numbers(renderer.material.color);
 			}
 			if (gameObject.GetComponent<Animator>() is Animator animator)
 			{
@@ -164,6 +164,11 @@ public static class Program
 			}
 			Console.WriteLine(line);
 		}
+	}
+
+	static string Numbers(Color color)
+	{
+		return Numbers(color.r, color.g, color.b, color.a);
 	}
 
 	static string Numbers(params float[] values)

@@ -65,11 +65,8 @@ namespace UnityEngine
 			Send("Update");
 			foreach (Coroutine coroutine in coroutines.ToList())
 			{
-				if (!Objects.Contains(coroutine.owner))
-				{
-					coroutines.Remove(coroutine);
-				}
-				else if (coroutine.frame != frame && (coroutine.wait -= DeltaTime) <= 0 && !Step(coroutine))
+				// A coroutine ends with its object, or when it runs out.
+				if (!Objects.Contains(coroutine.owner) || coroutine.frame != frame && (coroutine.wait -= DeltaTime) <= 0 && !Step(coroutine))
 				{
 					coroutines.Remove(coroutine);
 				}
