@@ -39,10 +39,10 @@ public class Movem : MonoBehaviour
 					anim.SetInteger("Direction", 0);
 				}
 			}
-			// D only sets the animation; it does not translate.
 			if (Input.GetKey("d"))
 			{
 				anim.SetInteger("Direction", 4);
+				transform.Translate(velocidadeLado, 0, 0);
 			}
 			else
 			{

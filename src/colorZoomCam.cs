@@ -26,14 +26,14 @@ public class colorZoomCam : MonoBehaviour
 	{
 		while (blooping)
 		{
-			// Random.value lies in 0 to 1, so the cast almost always gives 0, which means black.
-			nColor = (int)UnityEngine.Random.value;
+			// A shade in percent; from 80 on, the last shade is kept.
+			nColor = (int)(UnityEngine.Random.value * 100);
 			Debug.Log(nColor);
 			if (!(nColor >= 80))
 			{
-				bgColor.r = nColor;
-				bgColor.g = nColor;
-				bgColor.b = nColor;
+				bgColor.r = nColor / 100f;
+				bgColor.g = nColor / 100f;
+				bgColor.b = nColor / 100f;
 				bgColor.a = 5;
 			}
 			float t = 0;

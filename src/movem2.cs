@@ -38,10 +38,10 @@ public class movem2 : MonoBehaviour
 					anim.SetInteger("Direction", 0);
 				}
 			}
-			// D only sets the animation; the position is moved by another script.
 			if (Input.GetKey("d"))
 			{
 				anim.SetInteger("Direction", 4);
+				transform.Translate(velocidadeLado, 0, 0);
 			}
 			else
 			{

@@ -38,10 +38,10 @@ public class movem3 : MonoBehaviour
 					anim.SetInteger("Direction", 0);
 				}
 			}
-			// D changes only the animation here, never the position.
 			if (Input.GetKey("d"))
 			{
 				anim.SetInteger("Direction", 4);
+				transform.Translate(velocidadeLado, 0, 0);
 			}
 			else
 			{

@@ -62,16 +62,15 @@ public class GameTests
 	}
 
 	[Fact]
-	public void CameraBackgroundFadesFromWhiteTowardThePickedColor()
+	public void CameraBackgroundFadesFromWhiteTowardAShadePickedEachPass()
 	{
 		Program.Build("menu");
-		Assert.Equal("0\n", Run("\n"));
+		int shade = int.Parse(Run("\n"));
 		Assert.Equal(Color.white, Camera.main.backgroundColor);
 		Run(Blank(49));
-		Color color = Camera.main.backgroundColor;
-		Assert.Equal(0.706f, color.r, 0.001f);
-		Assert.Equal(0.706f, color.b, 0.001f);
-		Assert.Equal(2.176f, color.a, 0.001f);
+		float target = shade < 80 ? shade / 100f : 0;
+		Assert.Equal(1 + (target - 1) * 0.294f, Camera.main.backgroundColor.b, 0.001f);
+		Assert.Contains(Run(Blank(167 * 5)).Split('\n'), logged => logged != "" && logged != "0");
 	}
 
 	[Fact]
@@ -84,6 +83,8 @@ public class GameTests
 		Run("w\n");
 		Assert.Equal(1, Position("Player").y);
 		Assert.Equal(3, Direction());
+		Run("d\na\n");
+		Assert.Equal(0, Position("Player").x, 0.001f);
 	}
 
 	[Fact]
@@ -104,10 +105,12 @@ public class GameTests
 	{
 		Program.Build("2");
 		Run("space\n\nspace\n");
+		Run("d\na\n");
+		Assert.Equal(0, Position("Player").x, 0.001f);
 		Assert.Equal("", Run("touch FinalfaseDois\ntouch pedra\ntouch carvao\ntouch FinalfaseDois\n"));
-		Assert.Equal("8: Posso dormir aquecido agora...\n", Run("touch galho d\n"));
+		Assert.Equal("10: Posso dormir aquecido agora...\n", Run("touch galho d\n"));
 		Assert.Equal(0, Direction());
-		Assert.Equal("9: -\n", Run("space\n"));
+		Assert.Equal("11: -\n", Run("space\n"));
 		Assert.Equal(-40.6f, Position("asvuve").z);
 		Assert.Equal("LoadLevel LoadSegunda\n", Run("touch FinalfaseDois\n"));
 	}
@@ -128,6 +131,8 @@ public class GameTests
 	{
 		Program.Build("3");
 		Assert.Equal("1: Quem sou eu? O que sou eu?\n2: O que aconteceu antes?\n4: -\n", Run("\nspace\n\nspace\n"));
+		Run("d\na\n");
+		Assert.Equal(0, Position("Player").x, 0.001f);
 		Assert.Equal("LoadLevel lab\n", Run("touch entraLab\n\n"));
 
 		Program.Build("3");
@@ -139,13 +144,15 @@ public class GameTests
 	{
 		Program.Build("4");
 		Run("space\n\nspace\n");
+		Run("d\na\n");
+		Assert.Equal(0, Position("Player").x, 0.001f);
 		Assert.Equal("", Run("touch final4\ntouch finalAgoravai\ntouch corda\ntouch machado\n"));
 		Assert.Equal(0, Position("arvCai").z);
-		Assert.Equal("8: E mais mil vezes tentaria se necessário fosse...\n", Run("touch final4 d\n"));
+		Assert.Equal("10: E mais mil vezes tentaria se necessário fosse...\n", Run("touch final4 d\n"));
 		Assert.Equal(0, Direction());
 		Assert.Equal(200, Position("arvCai").z);
 		Assert.Null(GameObject.Find("asvuve"));
 		Assert.Equal(-40.6f, Position("asvuve2").z);
-		Assert.Equal("9: Pois mais mil vezes teria ganho a oportunidade de tentar novamente...\n11: Liberdade. Fuga. Mais uma vez...\n13: -\nLoadLevel LoadQuarta\n", Run("space\n\nspace\n\nspace\ntouch finalAgoravai\n"));
+		Assert.Equal("11: Pois mais mil vezes teria ganho a oportunidade de tentar novamente...\n13: Liberdade. Fuga. Mais uma vez...\n15: -\nLoadLevel LoadQuarta\n", Run("space\n\nspace\n\nspace\ntouch finalAgoravai\n"));
 	}
 }
