@@ -6,9 +6,8 @@ public class FinalfaseDois : MonoBehaviour
 {
 	public void OnTriggerEnter2D(Collider2D other)
 	{
-		bool a = true;
 		// The exit only opens once all three items have been picked up in this scene.
-		if (other.gameObject.tag == "Player" && movi2.pedra == a && movi2.carvao == a && movi2.galho == a)
+		if (other.gameObject.tag == "Player" && movi2.pedra && movi2.carvao && movi2.galho)
 		{
 			Application.LoadLevel("LoadSegunda");
 		}

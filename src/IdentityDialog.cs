@@ -26,9 +26,8 @@ public class IdentityDialog : MonoBehaviour
 
 	public void Update()
 	{
-        bool a = true;
 		// Advancing with space works only while camtest is true.
-		if (camtest == a && Input.GetKeyDown("space"))
+		if (camtest && Input.GetKeyDown("space"))
 		{
 			cont = cont + 1;
 		}
@@ -36,28 +35,27 @@ public class IdentityDialog : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool u = true;
-		if (cont == 0 && dialog == u)
+		if (cont == 0 && dialog)
 		{
 			GUI.Box(new Rect(30, 500, 750, 50), "Quem sou eu? O que sou eu?", style);
 		}
-		if (cont == 1 && dialog == u)
+		if (cont == 1 && dialog)
 		{
 			GUI.Box(new Rect(30, 500, 750, 50), "O que aconteceu antes?", style);
 		}
         // Step 2 closes the dialog and lets the player move until something sets cont to 3.
-        if (cont == 2 && dialog == u)
+        if (cont == 2 && dialog)
         {
             camtest = false;
             dialog = false;
         }
 
-        if (cont == 3 && dialog == u)
+        if (cont == 3 && dialog)
         {
             GUI.Box(new Rect(30, 500, 750, 50), "Posso matar minha fome agora...", style);
         }
         // Step 4 closes the dialog and moves "asvuve" to z -40.6.
-        if (cont == 4 && dialog == u)
+        if (cont == 4 && dialog)
         {
                 camtest = false;
                 dialog = false;

@@ -24,9 +24,8 @@ public class IntroDialog : MonoBehaviour
 
 	public void Update()
 	{
-		bool a = true;
 		// Space counts only while camtest is true.
-		if (camtest == a && Input.GetKeyDown("space"))
+		if (camtest && Input.GetKeyDown("space"))
 		{
 			cont++;
 		}
@@ -34,29 +33,27 @@ public class IntroDialog : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool a = true;
-
-		if (cont == 0 && dialog == a)
+		if (cont == 0 && dialog)
         {
             GUI.Box(new Rect(30, 500, 750, 50), "Onde estou?", style);
         }
-        if (cont == 1 && dialog == a)
+        if (cont == 1 && dialog)
         {
             GUI.Box(new Rect(30, 500, 750, 50), "Como... cheguei aqui?", style);
         }
         // Step 2 closes the dialog until falaBarco sets cont to 3.
-        if (cont == 2 && dialog == a)
+        if (cont == 2 && dialog)
         {
             camtest = false;
             dialog = false;
         }
 
-        if (cont == 3 && dialog == a)
+        if (cont == 3 && dialog)
         {
             GUI.Box(new Rect(30, 500, 750, 50), "Posso usar isso como abrigo...", style);
         }
         // Step 4 closes the dialog for the rest of the scene.
-        if (cont == 4 && dialog == a)
+        if (cont == 4 && dialog)
         {
             camtest = false;
             dialog = false;

@@ -25,9 +25,8 @@ public class PrisonDialog : MonoBehaviour
 
 	public void Update()
 	{
-        bool a = true;
 		// Space advances only while camtest is true.
-		if (camtest == a && Input.GetKeyDown("space"))
+		if (camtest && Input.GetKeyDown("space"))
 		{
 			cont = cont + 1;
 		}
@@ -35,38 +34,37 @@ public class PrisonDialog : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool u = true;
-		if (cont == 0 && dialog == u)
+		if (cont == 0 && dialog)
 		{
 			GUI.Box(new Rect(30, 500, 750, 50), "De novo. Preso. De novo.", style);
 		}
-		if (cont == 1 && dialog == u)
+		if (cont == 1 && dialog)
 		{
 			GUI.Box(new Rect(30, 500, 750, 50), "Liberdade... não! Cárcere! De novo e de novo", style);
 		}
         // Step 2 closes the dialog and frees movement; movi4 later raises cont to 3 once barquinho
         // is set.
-        if (cont == 2 && dialog == u)
+        if (cont == 2 && dialog)
         {
             camtest = false;
             dialog = false;
         }
 
         // Lines 3 to 5 play after the boat trigger in final4 has fired.
-        if (cont == 3 && dialog == u)
+        if (cont == 3 && dialog)
         {
             GUI.Box(new Rect(30, 500, 750, 50), "E mais mil vezes tentaria se necessário fosse...", style);
         }
-        if (cont == 4 && dialog == u)
+        if (cont == 4 && dialog)
         {
             GUI.Box(new Rect(30, 500, 750, 50), "Pois mais mil vezes teria ganho a oportunidade de tentar novamente...", style);
         }
-        if (cont == 5 && dialog == u)
+        if (cont == 5 && dialog)
         {
             GUI.Box(new Rect(30, 500, 750, 50), "Liberdade. Fuga. Mais uma vez...", style);
         }
         // Step 6 ends the dialog and moves "asvuve2" to z -40.6.
-        if (cont == 6 && dialog == u)
+        if (cont == 6 && dialog)
         {
                 camtest = false;
                 dialog = false;

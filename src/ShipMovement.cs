@@ -22,9 +22,8 @@ public class ShipMovement : MonoBehaviour
 
 	public void Update()
 	{
-		bool u = true;
 		// Once both are true this runs every frame, with a Find call each time.
-		if (barcoBoolean == u && velaBoolean == u)
+		if (barcoBoolean && velaBoolean)
 		{
 			// This throws if no object named "asvuve" exists.
 			nuvem = GameObject.Find("asvuve");

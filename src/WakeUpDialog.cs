@@ -25,9 +25,8 @@ public class WakeUpDialog : MonoBehaviour
 
 	public void Update()
 	{
-        bool a = true;
 		// Space only advances the dialog while camtest is true.
-		if (camtest == a && Input.GetKeyDown("space"))
+		if (camtest && Input.GetKeyDown("space"))
 		{
 			cont = cont + 1;
 		}
@@ -35,28 +34,27 @@ public class WakeUpDialog : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool u = true;
-		if (cont == 0 && dialog == u)
+		if (cont == 0 && dialog)
 		{
 			GUI.Box(new Rect(30, 500, 750, 50), "O que? O que aconteceu ?", style);
 		}
-		if (cont == 1 && dialog == u)
+		if (cont == 1 && dialog)
 		{
 			GUI.Box(new Rect(30, 500, 750, 50), "O que será de mim? Eu consigo escapar ?", style);
 		}
         // Step 2 hides the dialog and frees movement until an item trigger bumps cont to 3.
-        if (cont == 2 && dialog == u)
+        if (cont == 2 && dialog)
         {
             camtest = false;
             dialog = false;
         }
 
-        if (cont == 3 && dialog == u)
+        if (cont == 3 && dialog)
         {
             GUI.Box(new Rect(30, 500, 750, 50), "Posso dormir aquecido agora...", style);
         }
         // Step 4 ends the second exchange and pushes the object "asvuve" to z -40.6.
-        if (cont == 4 && dialog == u)
+        if (cont == 4 && dialog)
         {
                 camtest = false;
                 dialog = false;

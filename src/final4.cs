@@ -18,8 +18,7 @@ public class final4 : MonoBehaviour
 	/// </summary>
 	public void OnTriggerEnter2D(Collider2D other)
 	{
-	    bool ad = true;
-		if (other.gameObject.tag == "Player" && movi4.corda == ad && movi4.machado == ad)
+		if (other.gameObject.tag == "Player" && movi4.corda && movi4.machado)
 		{
 			barquinho = true;
 			TreeObject = GameObject.Find("arvCai");

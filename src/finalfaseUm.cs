@@ -6,9 +6,8 @@ public class finalfaseUm : MonoBehaviour
 {
 	public void OnTriggerEnter2D(Collider2D other)
 	{
-	    bool a = true;
 		// The exit needs both the boat and the sail flags.
-		if (other.gameObject.tag == "Player" && ShipMovement.barcoBoolean == a && ShipMovement.velaBoolean == a)
+		if (other.gameObject.tag == "Player" && ShipMovement.barcoBoolean && ShipMovement.velaBoolean)
 		{
 			Application.LoadLevel("LoadPrimeira");
 		}

@@ -28,9 +28,8 @@ public class movi2 : MonoBehaviour
 
 	public void Update()
 	{
-		bool a = true;
 		// The test flag makes this run only once, after all three items are collected.
-		if (pedra == a && carvao == a && galho == a && test == false)
+		if (pedra && carvao && galho && test == false)
 		{
 			test = true;
 			WakeUpDialog.camtest = true;

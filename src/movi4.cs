@@ -25,9 +25,8 @@ public class movi4 : MonoBehaviour
 
 	public void Update()
 	{
-        bool a = true;
         // This runs once per scene when the boat is ready, resuming PrisonDialog at step 3.
-        if (final4.barquinho == a && test == false)
+        if (final4.barquinho && test == false)
         {
             test = true;
             PrisonDialog.camtest = true;
