@@ -71,12 +71,9 @@ public class PrisonDialog : MonoBehaviour
 
                 // This throws if "asvuve2" is missing, for example after being destroyed.
                 TreeObject = GameObject.Find("asvuve2");
-                float a = -40.6f;
-                UnityEngine.Vector3 b = TreeObject.transform.position;
-                float g;
-                b.z = g = a;
-                UnityEngine.Vector3 o;
-                TreeObject.transform.position = (o = b);
+                Vector3 posicao = TreeObject.transform.position;
+                posicao.z = -40.6f;
+                TreeObject.transform.position = posicao;
         }
 	}
 }

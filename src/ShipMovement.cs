@@ -27,12 +27,9 @@ public class ShipMovement : MonoBehaviour
 		{
 			// This throws if no object named "asvuve" exists.
 			nuvem = GameObject.Find("asvuve");
-			float a = -40.6f;
-			UnityEngine.Vector3 b = nuvem.transform.position;
-			float g;
-			b.z = g = a;
-			UnityEngine.Vector3 o;
-			nuvem.transform.position = (o = b);
+			Vector3 posicao = nuvem.transform.position;
+			posicao.z = -40.6f;
+			nuvem.transform.position = posicao;
 		}
         if (!IntroDialog.dialog)
         {

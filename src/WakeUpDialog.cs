@@ -62,12 +62,9 @@ public class WakeUpDialog : MonoBehaviour
                 // Find returns null if no object has this name, and the next line would then
                 // throw.
                 nuvem = GameObject.Find("asvuve");
-                float a = -40.6f;
-                UnityEngine.Vector3 b = nuvem.transform.position;
-                float g;
-                b.z = g = a;
-                UnityEngine.Vector3 o;
-                nuvem.transform.position = (o = b);
+                Vector3 posicao = nuvem.transform.position;
+                posicao.z = -40.6f;
+                nuvem.transform.position = posicao;
         }
 	}
 }

@@ -24,28 +24,18 @@ public class final4 : MonoBehaviour
 			TreeObject = GameObject.Find("arvCai");
 
 			// The z of "arvCai" is set to 200 while x and y stay the same.
-			int a = 200;
-			UnityEngine.Vector3 b = TreeObject.transform.position;
-			float g;
-			UnityEngine.Vector3 o;
-			float p;
-			
-			b.z = p = a;
-			
-			UnityEngine.Vector3 q;
-			TreeObject.transform.position = (q = b);
+			Vector3 posicaoArvore = TreeObject.transform.position;
+			posicaoArvore.z = 200;
+			TreeObject.transform.position = posicaoArvore;
             
             // "asvuve" is destroyed before "asvuve2" takes over at z -40.6.
             Destroy(GameObject.Find("asvuve"));
             
             TreeObject = GameObject.Find("asvuve2");
 
-            g = -40.6f;
-            o = TreeObject.transform.position;
-            float r;
-            o.z = r = g;
-            UnityEngine.Vector3 s;
-            TreeObject.transform.position = (s = o);
+            Vector3 posicaoNuvem = TreeObject.transform.position;
+            posicaoNuvem.z = -40.6f;
+            TreeObject.transform.position = posicaoNuvem;
 		}
 	}
 }
