@@ -14,7 +14,7 @@ public class Movem : MonoBehaviour
 	public void Start()
 	{
 		// The static animator is shared with trigger scripts such as falaBarco.
-		anim = ((Animator)GetComponent("Animator"));
+		anim = (Animator)GetComponent("Animator");
 	}
 
 	public void Update()

@@ -14,7 +14,7 @@ public class movem2 : MonoBehaviour
 	public void Start()
 	{
 		// The animator is static, so the instance that starts last owns it.
-		anim = ((Animator)GetComponent("Animator"));
+		anim = (Animator)GetComponent("Animator");
 	}
 
 	public void Update()

@@ -14,7 +14,7 @@ public class movem3 : MonoBehaviour
 	public void Start()
 	{
 		// This is a static animator, shared by every instance.
-		anim = ((Animator)GetComponent("Animator"));
+		anim = (Animator)GetComponent("Animator");
 	}
 
 	public void Update()

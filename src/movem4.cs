@@ -14,7 +14,7 @@ public class movem4 : MonoBehaviour
 	public void Start()
 	{
 		// Static animator reference, replaced by each Start.
-		anim = ((Animator)GetComponent("Animator"));
+		anim = (Animator)GetComponent("Animator");
 	}
 
 	public void Update()
